@@ -19,8 +19,7 @@ namespace BlazorWeb.Components
         {
             // The relative path resolves against the HttpClient base address; until this completes
             // postDatas stays null and the view shows loading.
-            PostData[] temp = await Http.GetFromJsonAsync<PostData[]>("PostData/PostData.json");
-            this.postDatas = temp;
+            this.postDatas = await Http.GetFromJsonAsync<PostData[]>("PostData/PostData.json");
         }
     }
 }
