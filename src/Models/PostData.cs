@@ -2,7 +2,7 @@ using System;
 
 namespace BlazorWeb.Models
 {
-    public class PostData : System.IComparable
+    public class PostData : IComparable
     {
         public string Title { get; set; }
         public string Description { get; set; }
