@@ -17,10 +17,10 @@ namespace BlazorWeb.Models
             // must be a PostData or the cast throws.
             return this.Create.CompareTo(((PostData)other).Create);
         }
-        public static Comparison<PostData> ViewCompare = delegate (PostData object1, PostData object2)
+        public static Comparison<PostData> ViewCompare = delegate (PostData post1, PostData post2)
         {
             // Ascending by Views; reverse the result for most-viewed first.
-            return object1.Views.CompareTo(object2.Views);
+            return post1.Views.CompareTo(post2.Views);
         };
     }
 }
